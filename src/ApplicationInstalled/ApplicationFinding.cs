@@ -1,0 +1,292 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.IO;
+using Shell32;
+using System.Drawing;
+using System.Diagnostics;
+using Microsoft.Win32;
+using ManagedWinapi.Windows;
+using System.Linq;
+using System.Windows;
+
+
+
+namespace Gesturs.ApplicationInstalled
+
+{
+    /// <summary>
+    /// Collects selectable programs with display names and icons, from Start Menu shortcuts,
+    /// registered browsers and visible top-level windows.
+    /// </summary>
+    public class ApplicationFinding
+    {
+        private static readonly ApplicationFinding _Instance = new ApplicationFinding();
+
+        public Dictionary<string, string> exeFileNamesAlongWithPath = new Dictionary<string, string>();
+        Dictionary<string, Image> BrowsersList = new Dictionary<string, Image>();
+        Dictionary<string, Image> RunningApplicationsList = new Dictionary<string, Image>();
+        Dictionary<string, Image> AllApplicationList = new Dictionary<string, Image>();
+
+        private SystemWindow[] __Windows;
+        public SystemWindow[] Windows { get { return this.__Windows; } set { this.__Windows = value; } }
+        public static ApplicationFinding Instance
+        {
+            get
+            {
+                return _Instance;
+            }
+        }
+
+        /// <summary>
+        /// Handles shortcuts inside the immediate subfolders of path.
+        /// </summary>
+        public void getExeFilesFromDirectory(string path)
+        {
+
+            string binFilePath = "";
+            foreach (var folder in Directory.GetDirectories(path))
+            {
+                foreach (var file in Directory.GetFiles(folder))
+                {
+                    string dirname = new System.IO.DirectoryInfo(folder).Name;
+                    string curFile = file;
+                    if (Path.GetExtension(curFile) != ".lnk")
+                        continue;
+                    var dllPath = Path.GetDirectoryName(curFile);
+                    var filePath = Path.GetFileName(curFile);
+                    var shl = new Shell32.ShellClass();
+                    var dir = shl.NameSpace(dllPath);
+                    var itm = dir.ParseName(filePath);
+                    if (itm != null)
+                    {
+                        try
+                        {
+                            var lnk = (Shell32.ShellLinkObject)itm.GetLink;
+                            // Only shortcuts whose target is an existing file with exactly ".exe"
+                            // as extension are kept; the comparison is case-sensitive.
+                            if (Path.GetExtension(lnk.Path) != ".exe")
+                            {
+                                continue;
+                            }
+                            else if (!File.Exists(lnk.Path))
+                                continue;
+                            else
+                            {
+                                string directory = Path.GetDirectoryName(lnk.Path);
+                                string fileName = Path.GetFileName(lnk.Path);
+                                var pathBinFile = Path.Combine(directory, fileName);
+                                var ico = System.Drawing.Icon.ExtractAssociatedIcon(lnk.Path);
+                                // Builds a 64x64 icon from the associated icon before converting
+                                // it to a bitmap.
+                                var ico32 = new System.Drawing.Icon(ico, new System.Drawing.Size(64, 64));
+                                var bmp = ico32.ToBitmap();
+
+                                if (AllApplicationList.ContainsKey(filePath))
+                                {
+                                    continue;
+                                }
+
+                                // Drops the last four characters, the ".lnk" extension, so
+                                // "Notepad.lnk" becomes the key "Notepad".
+                                filePath = filePath.Remove(filePath.Length - 4);
+
+                                // The stored value is the shortcut's own path, not the target
+                                // executable. Add throws on a key already present; the catch below
+                                // logs it and moves on.
+                                exeFileNamesAlongWithPath.Add(filePath, curFile);
+                                AllApplicationList.Add(filePath, bmp);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            Console.WriteLine(ex.Message);
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handles shortcuts lying directly in dirFile.
+        /// </summary>
+        public void getExeFilesFromFiles(string dirFile)
+        {
+            foreach (var file in Directory.GetFiles(dirFile))
+            {
+                string dirname = new System.IO.DirectoryInfo(dirFile).Name;
+                string curFile = file;
+                if (Path.GetExtension(curFile) != ".lnk")
+                    continue;
+                var dllPath = Path.GetDirectoryName(curFile);
+                var filePath = Path.GetFileName(curFile);
+                var shl = new Shell32.ShellClass();
+                var dir = shl.NameSpace(dllPath);
+                var itm = dir.ParseName(filePath);
+                if (itm != null)
+                {
+                    try
+                    {
+                        var lnk = (Shell32.ShellLinkObject)itm.GetLink;
+                        if (Path.GetExtension(lnk.Path) != ".exe")
+                        {
+                            continue;
+                        }
+                        else if (!File.Exists(lnk.Path))
+                            continue;
+                        else
+                        {
+                            string directory = Path.GetDirectoryName(lnk.Path);
+                            string fileName = Path.GetFileName(lnk.Path);
+                            var pathBinFile = Path.Combine(directory, fileName);
+                            var ico = System.Drawing.Icon.ExtractAssociatedIcon(lnk.Path);
+                            var ico32 = new System.Drawing.Icon(ico, new System.Drawing.Size(64, 64));
+                            var bmp = ico32.ToBitmap();
+
+                            if (AllApplicationList.ContainsKey(filePath))
+                            {
+                                continue;
+                            }
+
+                            filePath = filePath.Remove(filePath.Length - 4);
+
+                            exeFileNamesAlongWithPath.Add(filePath, curFile);
+                            AllApplicationList.Add(filePath, bmp);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.WriteLine(ex.Message);
+                    }
+                }
+            }
+        }
+
+        public Dictionary<string, Image> GetAllInstalledApplications()
+        {
+            string userName = Environment.UserName;
+            // The same dictionary instance is cleared and returned on every call, so a caller
+            // holding an earlier result sees it change.
+            AllApplicationList.Clear();
+            string[] validDirectory = {@"C:\ProgramData\Microsoft\Windows\Start Menu\Programs",
+            @"C:\Users\"+userName+ @"\AppData\Roaming\Microsoft\Windows\Start Menu\Programs\System Tools",
+            @"C:\ProgramData\Microsoft\Windows\Start Menu\Programs\Microsoft Office",
+            @"C:\Users\"+userName+@"\AppData\Roaming\Microsoft\Windows\Start Menu\Programs",
+            @"C:\Users\"+userName+ @"\AppData\Roaming\Microsoft\Windows\Start Menu"};
+            
+            foreach (string path in validDirectory)
+            {
+            
+                if (Directory.Exists(path))
+                {
+                    getExeFilesFromDirectory(path);
+                    // Subfolders one level down are scanned first, then shortcuts lying directly
+                    // in the folder; deeper nesting is not searched.
+                    getExeFilesFromFiles(path);
+                
+                }
+            }
+            return AllApplicationList;
+        }
+
+        public Dictionary<string, Image> getInstalledBrowsers()
+        {
+            Dictionary<string, Image> browsersList = new Dictionary<string, Image>();
+            // Tries the 32-bit registry view first and falls back to the native key when it is
+            // absent.
+            Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\WOW6432Node\Clients\StartMenuInternet");
+
+            if (regKey == null)
+                regKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Clients\StartMenuInternet");
+            String[] strBrowserNames = regKey.GetSubKeyNames();
+            long LCount = 0;
+            for (int I = 0; I < strBrowserNames.Length; I++)
+            {
+                Microsoft.Win32.RegistryKey BrowserKey = regKey.OpenSubKey(strBrowserNames[I]);
+                if (BrowserKey == null)
+                    continue;
+                // The key's default value is used as the browser's display name and dictionary
+                // key.
+                string Name = (string)BrowserKey.GetValue(null);
+                Microsoft.Win32.RegistryKey browserKeyPath = BrowserKey.OpenSubKey(@"shell\open\command");
+                if (browserKeyPath == null)
+                    continue;
+                string Path = (string)browserKeyPath.GetValue(null);
+                Microsoft.Win32.RegistryKey browserIconKeyPath = BrowserKey.OpenSubKey("DefaultIcon");
+                // Browsers lacking a DefaultIcon subkey are skipped, even though the icon is taken
+                // from the executable.
+                if (browserIconKeyPath == null)
+                    continue;
+                string Icon = (string)browserIconKeyPath.GetValue(null);
+                Path = Path.Replace('"', ' ').Trim();
+                // Cuts the command line just after the last "exe", so "\"C:\B\b.exe\" --x" becomes
+                // "C:\B\b.exe   --x" after the quote swap and then "C:\B\b.exe".
+                Path = Path.Substring(0, Path.LastIndexOf("exe") + 3);
+                // Use the path to get the icon
+                var ico = System.Drawing.Icon.ExtractAssociatedIcon(Path);
+                var bmp = ico.ToBitmap();
+                browsersList.Add(Name, bmp);
+            }
+            return browsersList;
+        }
+
+        /// <summary>
+        /// Reading MainModule throws for processes this process cannot inspect; any exception
+        /// counts as inaccessible.
+        /// </summary>
+        private bool IsProcessAccessible(Process Process)
+        {
+            try
+            {
+                ProcessModule test = Process.MainModule;
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        public Dictionary<string, Image> getRunningApplication()
+        {
+            Dictionary<string, Image> runningApplicationsList = new Dictionary<string, Image>();
+            // Keeps visible, titled windows that are not tool windows and whose executable does
+            // not sit in this application's startup folder. The filtered array is also kept in
+            // Windows.
+            Windows = SystemWindow.AllToplevelWindows.Where(w =>
+            {
+                if (IsProcessAccessible(w.Process))
+                {
+                    return w.Visible && w.Title != "" && Path.GetDirectoryName(w.Process.MainModule.FileName) != System.Windows.Forms.Application.StartupPath && (w.ExtendedStyle & WindowExStyleFlags.TOOLWINDOW) != WindowExStyleFlags.TOOLWINDOW;
+                }
+                else
+                    return false;
+            }).ToArray();
+
+            int count = 0;
+            // Any exception stops the loop and is shown in a message box; entries added before it
+            // are still returned.
+            try {
+                foreach (SystemWindow win in Windows)
+                {
+                    string name = win.Title.Trim();
+                    
+                    Bitmap icon = win.Icon.ToBitmap();
+                    
+                    // Windows sharing a title collapse into one entry; the first window enumerated
+                    // wins.
+                    if (runningApplicationsList.ContainsKey(win.Title))
+                        continue;
+                    runningApplicationsList.Add(win.Title, win.Icon.ToBitmap());
+                    count = count + 1;
+                }
+            }
+            catch (Exception ex)
+            {
+                System.Windows.MessageBox.Show(ex.Message);
+            }
+            return runningApplicationsList;
+        }
+        
+    }
+}

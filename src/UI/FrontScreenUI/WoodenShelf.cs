@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Gesturs.UI.Properties;
+using Gesturs.Applications;
+using Gesturs.Common.Applications;
+using Gesturs.Gestures;
+using Gesturs.Plugins;
+using Gesturs.Common.Common;
+using Gesturs.Common.Gestures;
+using Gesturs.Common.Drawing;
+using Gesturs.Common.Plugins;
+
+namespace Gesturs.UI.FrontScreenUI
+{
+    public partial class WoodenShelf : Form
+    {
+        List<ImageWithLabelUserControl> userControl = new List<ImageWithLabelUserControl>();
+        TableLayoutPanel tbl1 = new TableLayoutPanel();
+       
+        public WoodenShelf()
+        {
+            InitializeComponent(); 
+            // Runs in the constructor, so the tiles are built once when the form is created and
+            // never refreshed afterward.
+            GetActionDefinedForTheApplication();
+        } 
+        public void GetActionDefinedForTheApplication()
+        {
+            IApplication[] Applications = ApplicationManager.Instance.GetAvailableUserApplications();
+
+            IApplication GlobalApplication = ApplicationManager.Instance.GetGlobalApplication();
+
+            // The grid starts at 3 by 3, and a TableLayoutPanel adds rows as more tiles are added.
+            tbl1.RowCount = 3; tbl1.ColumnCount = 3;
+            tbl1.Size = new Size(791, 492);
+            // Only the global application's actions are shown, sorted by name; the user
+            // application list fetched above is not used.
+            AddActionsToGroup(GlobalApplication.Actions.OrderBy(a => a.Name));
+            this.Controls.Add(tbl1); 
+        }
+        private void AddActionsToGroup(IEnumerable<IAction> Actions)
+        { 
+            Size thumbnailSize = new Size(60, 60);
+            Size size = new Size(77, 77);
+            // Each item is cast to the concrete Action type, so an IAction of any other type
+            // throws here.
+            foreach (Gesturs.Applications.Action action in Actions)
+            {
+                // Skips actions whose plugin is missing, so FindPluginByClassAndFilename always
+                // has a match below.
+                if (!PluginManager.Instance.PluginExists(action.PluginClass, action.PluginFilename))
+                    continue;
+
+                IPluginInfo pluginInfo = PluginManager.Instance.FindPluginByClassAndFilename(action.PluginClass, action.PluginFilename);
+                pluginInfo.Plugin.Deserialize(action.ActionSettings);
+                IGesture gesture = GestureManager.Instance.GetNewestGestureSample(action.GestureName);
+                // Skips actions with no recorded gesture, so no tile is ever made without a
+                // drawing.
+                if (gesture == null)
+                    continue;
+                 
+                ImageWithLabelUserControl iwlUSer = new ImageWithLabelUserControl();
+                // The 60x60 drawing is centred on a 77x77 canvas, leaving a margin of about 8
+                // pixels on each side.
+                iwlUSer.label2.Image = ImageHelper.AlignImage(GestureThumbnail.Create(gesture.Points, thumbnailSize, true), size, ContentAlignment.MiddleCenter);
+                iwlUSer.label1.Text = action.GestureName;
+                tbl1.Controls.Add(iwlUSer); 
+            }
+        }
+    }
+}
