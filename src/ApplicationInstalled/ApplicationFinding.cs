@@ -283,7 +283,7 @@ namespace Gesturs.ApplicationInstalled
             }
             catch (Exception ex)
             {
-                System.Windows.MessageBox.Show(ex.Message);
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             return runningApplicationsList;
         }

@@ -75,7 +75,7 @@ namespace Gesturs.UI.Forms
         {
             if (listView1.Items.Count > 0)
             {
-                foreach (ListViewItem item in listView1.Items)
+                foreach (ListViewItem item in listView1.Items.Cast<ListViewItem>().ToList())
                 {
                     listView1.Items.Remove(item);
                 }
@@ -107,7 +107,7 @@ namespace Gesturs.UI.Forms
             // Only global actions are listed here, with flag 0, so no name filter applies.
             if (AvailableApplications.Instance.itemName.Contains("All Applications"))
             {
-                if (globalApplication.Name.Contains("All Applicatons"))
+                if (globalApplication.Name.Contains("All Applications"))
                 {
                     ListViewGroup group1 = new ListViewGroup(globalApplication.Name);
                     listView1.Groups.Add(group1);

@@ -1,0 +1,7 @@
+namespace Gesturs.Common.Applications
+{
+    public interface IAction
+    {
+        string Name { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Gesturs.Common.Gestures
+{
+    public interface IGestureManager
+    {
+        IGesture GetNewestGestureSample(string gestureName);
+    }
+}

@@ -1,0 +1,6 @@
+namespace Gesturs.Common.Input
+{
+    public interface IMouseCapture
+    {
+    }
+}

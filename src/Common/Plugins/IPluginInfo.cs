@@ -1,0 +1,7 @@
+namespace Gesturs.Common.Plugins
+{
+    public interface IPluginInfo
+    {
+        IPlugin Plugin { get; }
+    }
+}

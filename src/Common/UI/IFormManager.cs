@@ -1,0 +1,6 @@
+namespace Gesturs.Common.UI
+{
+    public interface IFormManager
+    {
+    }
+}

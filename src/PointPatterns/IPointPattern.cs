@@ -1,0 +1,9 @@
+using System.Drawing;
+
+namespace Gesturs.PointPatterns
+{
+    public interface IPointPattern
+    {
+        PointF[] Points { get; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Gesturs.UI.IconLib
+{
+    /// <summary>
+    /// How an icon image is stored.
+    /// </summary>
+    public enum IconImageFormat
+    {
+        PNG
+    }
+}
