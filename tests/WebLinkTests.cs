@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Json;
 using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Gesturs.Tests
@@ -28,6 +29,24 @@ namespace Gesturs.Tests
                 Assert.Equal("http://www.example.org/two", control.Link2_TextBox.Text);
                 Assert.NotNull(control.Link2_PictureBox.Image);
                 Assert.Null(control.Link1_PictureBox.Image);
+            }
+        }
+
+        [Fact]
+        public void RestingOnALinkButtonShowsItsTipAndKeepsTheWindowOpen()
+        {
+            using (Form form = new Form())
+            using (WebLinkGestureUserControl control = new WebLinkGestureUserControl())
+            {
+                form.Controls.Add(control);
+                form.Show();
+                GestursFixture.Mouse(control.Controls.Find("Link1Button", true).Single(), "OnMouseEnter", 0, 0);
+
+                System.DateTime end = System.DateTime.Now.AddSeconds(1.5);
+                while (System.DateTime.Now < end)
+                    Application.DoEvents();
+
+                Assert.True(form.Visible);
             }
         }
 

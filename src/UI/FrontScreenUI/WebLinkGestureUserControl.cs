@@ -1089,6 +1089,7 @@ namespace Gesturs.UI.FrontScreenUI
             // toolTip1
             // 
             this.toolTip1.AutomaticDelay = 0;
+            this.toolTip1.AutoPopDelay = 5000;
             this.toolTip1.IsBalloon = true;
             this.toolTip1.ShowAlways = true;
             // 
