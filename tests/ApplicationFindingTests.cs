@@ -38,9 +38,12 @@ namespace Gesturs.Tests
         }
 
         [Fact]
-        public void ShortcutsToExistingExeFilesAreFoundInTheFolderAndOneLevelBelow()
+        public void ShortcutsToExistingExeFilesAreFoundInTheFolderAndOneLevelBelowOnEveryCall()
         {
-            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            // Under Mono the Start Menu's Windows path is one folder name, relative to the working
+            // folder.
+            string start = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            string folder = Directory.CreateDirectory(Path.Combine(start, @"C:\ProgramData\Microsoft\Windows\Start Menu\Programs")).FullName;
             string targets = Directory.CreateDirectory(Path.Combine(folder, "targets")).FullName + "/";
             File.WriteAllText(targets + "App.exe", "");
             File.WriteAllText(targets + "Tool.exe", "");
@@ -52,10 +55,19 @@ namespace Gesturs.Tests
             File.WriteAllText(Path.Combine(folder, "Broken.lnk"), "not a shell link");
 
             ApplicationFinding finding = new ApplicationFinding();
-            finding.getExeFilesFromDirectory(folder);
-            finding.getExeFilesFromFiles(folder);
+            string workingFolder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = start;
+            try
+            {
+                finding.GetAllInstalledApplications();
 
-            Assert.Equal(new[] { "App", "Tool" }, finding.exeFileNamesAlongWithPath.Keys.OrderBy(k => k));
+                Assert.Equal(new[] { "App", "Tool" }, finding.GetAllInstalledApplications().Keys.OrderBy(k => k));
+                Assert.Equal(new[] { "App", "Tool" }, finding.exeFileNamesAlongWithPath.Keys.OrderBy(k => k));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = workingFolder;
+            }
         }
 
         [Fact]

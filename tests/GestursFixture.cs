@@ -65,8 +65,33 @@ namespace Gesturs.Tests
         /// </summary>
         public static void Mouse(Control control, string method, int x, int y)
         {
-            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+            Raise(control, method, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        }
+
+        /// <summary>
+        /// Raises an event through the control's own On... method, as Windows Forms does.
+        /// </summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>
+        /// Clicks the control and gives the answer to the message box that the click opens.
+        /// </summary>
+        public static void ClickAndAnswer(Control control, DialogResult answer)
+        {
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (box != null)
+                        box.DialogResult = answer;
+                };
+                timer.Start();
+                Raise(control, "OnClick", EventArgs.Empty);
+            }
         }
     }
 }

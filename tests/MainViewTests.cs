@@ -1,5 +1,6 @@
 using Gesturs.Gestures;
 using Gesturs.UI.Forms;
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -68,6 +69,33 @@ namespace Gesturs.Tests
             Assert.Equal("Notepad", Actions.Groups.Cast<ListViewGroup>().Single().Header);
             Assert.Equal(new[] { "Open File", "Save file" }, Actions.Items.Cast<ListViewItem>().Select(i => i.Text));
             Assert.Empty(Actions.Items.Cast<ListViewItem>().Intersect(first));
+        }
+
+        [Fact]
+        public void ClosingTheMainViewMinimizesItAndOnlyAClosingByTheUserIsCancelled()
+        {
+            // A view that was never shown keeps the WindowState it is given, as under a window
+            // manager.
+            LimitedEditionSIgnifyView view = new LimitedEditionSIgnifyView();
+            try
+            {
+                FormClosingEventArgs byUser = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                GestursFixture.Raise(view, "OnFormClosing", byUser);
+                // Windows resizes the window that it minimizes.
+                GestursFixture.Raise(view, "OnResize", EventArgs.Empty);
+                Assert.True(byUser.Cancel);
+                Assert.Equal(FormWindowState.Minimized, view.WindowState);
+
+                FormClosingEventArgs byExit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                GestursFixture.Raise(view, "OnFormClosing", byExit);
+                Assert.False(byExit.Cancel);
+            }
+            finally
+            {
+                // The applications list goes back to the program's own view.
+                LimitedEditionSIgnifyView.Instance.Controls.Find("panel1", false).Single().Controls.Add(AvailableApplications.Instance);
+                view.Dispose();
+            }
         }
 
         [Fact]

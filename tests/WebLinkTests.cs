@@ -33,6 +33,24 @@ namespace Gesturs.Tests
         }
 
         [Fact]
+        public void DecliningToModifyARowKeepsItsOwnGestureAndURL()
+        {
+            GestursFixture.ClearGlobalActions();
+            GestursFixture.StoreAction("Open Link 1", "Link 1", true);
+            GestursFixture.StoreAction("Open Link 2", "Link 2", true);
+            // The user last recorded row 2.
+            WebLinkGesture.urlEnteredByUserstring = "http://example.com/OpenLink2";
+
+            using (WebLinkGestureUserControl control = new WebLinkGestureUserControl())
+            {
+                GestursFixture.ClickAndAnswer(control.Controls.Find("Link1Button", true).Single(), DialogResult.No);
+            }
+
+            Assert.Equal("Link 1", ((Action)ApplicationManager.Instance.GetGlobalApplication().Actions.Single(a => a.Name == "Open Link 1")).GestureName);
+            Assert.Equal("http://example.com/OpenLink1", WebLinkGestureUserControl.Instance.Link1_TextBox.Text);
+        }
+
+        [Fact]
         public void RestingOnALinkButtonShowsItsTipAndKeepsTheWindowOpen()
         {
             using (Form form = new Form())

@@ -166,8 +166,9 @@ namespace Gesturs.ApplicationInstalled
         {
             string userName = Environment.UserName;
             // The same dictionary instance is cleared and returned on every call, so a caller
-            // holding an earlier result sees it change.
+            // holding an earlier result sees it change. The name-to-path map is cleared with it.
             AllApplicationList.Clear();
+            exeFileNamesAlongWithPath.Clear();
             string[] validDirectory = {@"C:\ProgramData\Microsoft\Windows\Start Menu\Programs",
             @"C:\Users\"+userName+ @"\AppData\Roaming\Microsoft\Windows\Start Menu\Programs\System Tools",
             @"C:\ProgramData\Microsoft\Windows\Start Menu\Programs\Microsoft Office",
@@ -206,8 +207,10 @@ namespace Gesturs.ApplicationInstalled
                 if (BrowserKey == null)
                     continue;
                 // The key's default value is used as the browser's display name and dictionary
-                // key.
+                // key; a key without one, or a name already listed, is skipped.
                 string Name = (string)BrowserKey.GetValue(null);
+                if (Name == null || browsersList.ContainsKey(Name))
+                    continue;
                 Microsoft.Win32.RegistryKey browserKeyPath = BrowserKey.OpenSubKey(@"shell\open\command");
                 if (browserKeyPath == null)
                     continue;
@@ -220,8 +223,8 @@ namespace Gesturs.ApplicationInstalled
                 string Icon = (string)browserIconKeyPath.GetValue(null);
                 Path = Path.Replace('"', ' ').Trim();
                 // Cuts the command line just after the last "exe", so "\"C:\B\b.exe\" --x" becomes
-                // "C:\B\b.exe   --x" after the quote swap and then "C:\B\b.exe".
-                Path = Path.Substring(0, Path.LastIndexOf("exe") + 3);
+                // "C:\B\b.exe   --x" after the quote swap and then "C:\B\b.exe"; any case matches.
+                Path = Path.Substring(0, Path.LastIndexOf("exe", StringComparison.OrdinalIgnoreCase) + 3);
                 // Use the path to get the icon
                 var ico = System.Drawing.Icon.ExtractAssociatedIcon(Path);
                 var bmp = ico.ToBitmap();

@@ -73,7 +73,7 @@ namespace Gesturs.UI.Forms
         /// </summary>
         public void GetActionDefinedForTheApplication()
         {
-            if (listView1.Items.Count > 0)
+            if (listView1.Items.Count > 0 || listView1.Groups.Count > 0)
             {
                 foreach (ListViewItem item in listView1.Items.Cast<ListViewItem>().ToList())
                 {
@@ -85,6 +85,7 @@ namespace Gesturs.UI.Forms
                 {
                     listView1.Groups.Remove(group);
                 }
+                imgGestureThumbnails.Images.Clear();
             }
             // The all-applications choice made in the gesture definition overrides the current
             // selection.

@@ -34,8 +34,10 @@ namespace Gesturs.UI.Forms
         }
         protected override void OnResize(EventArgs e)
         {
-            // Any resize puts the window back to maximized.
-            this.WindowState = FormWindowState.Maximized;
+            base.OnResize(e);
+            // Any resize but a minimize puts the window back to maximized.
+            if (this.WindowState != FormWindowState.Minimized)
+                this.WindowState = FormWindowState.Maximized;
         }
        /// <summary>
        /// The actions list is rebuilt before the shared control is added to panel3, so the panel
@@ -50,10 +52,13 @@ namespace Gesturs.UI.Forms
         }
        private void HandleFormCLose(object sender, FormClosingEventArgs e)
         {
-            // Closing is cancelled and the window is minimized instead, so the form and the
-            // controls it holds stay alive.
-            e.Cancel = true;
-            this.WindowState = FormWindowState.Minimized;
+            // A close by the user is cancelled and the window is minimized instead, so the form
+            // and the controls it holds stay alive. Exit, shutdown and logoff still close it.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.WindowState = FormWindowState.Minimized;
+            }
         }
     }
 }

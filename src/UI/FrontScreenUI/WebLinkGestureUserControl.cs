@@ -121,8 +121,8 @@ namespace Gesturs.UI.FrontScreenUI
         /// <summary>
         /// Fills the five link rows from the global actions whose names match listOFGestures. With
         /// calledFrom "Constructor" (or any other value) every matching action paints its row. With
-        /// "Open Link 1" to "Open Link 5" only the matching rows on Instance are updated, and the
-        /// gesture is stored again against that row's current text.
+        /// "Open Link 1" to "Open Link 5" only the action of that name updates its row on Instance,
+        /// and its gesture is stored again against that row's current text.
         /// </summary>
         private void AddActionsToGroup(string[] listOFGestures, IEnumerable<IAction> Actions, string calledFrom)
         {
@@ -154,12 +154,12 @@ namespace Gesturs.UI.FrontScreenUI
                     // receives empty strings.
                     pluginInfo.Plugin.Deserialize(action.ActionSettings);
 
-                    // An action with empty settings ends the whole method, not just this
-                    // iteration. Actions later in name order are never shown.
+                    // An action with empty settings is skipped; actions later in name order are
+                    // still shown.
                     if (string.IsNullOrEmpty(action.ActionSettings))
                     {
                         this._Settings = new RunCommandSettings();
-                        return;
+                        continue;
                     }
 
                     // Encoding.Default is the machine's ANSI code page, so non-ASCII characters in
@@ -179,43 +179,45 @@ namespace Gesturs.UI.FrontScreenUI
                     {
                         continue;
                     }
-                    // This branch runs when the user declined to modify a link row. The gesture is
-                    // re-stored with the text currently in the box, and then the box is reset to
-                    // the last URL saved in WebLinkGesture.urlEnteredByUserstring.
+                    // This branch runs when the user declined to modify a link row. Only that
+                    // row's own action is taken: its gesture is re-stored with the text currently
+                    // in the box, and the box on Instance shows that stored text.
                     if (calledFrom == "Open Link 1" || calledFrom == "Open Link 2" || calledFrom == "Open Link 3" || calledFrom == "Open Link 4" || calledFrom == "Open Link 5")
                     {
+                        if (action.Name != calledFrom)
+                            continue;
                         if (calledFrom == "Open Link 1")
                         {
                             // This call reads from this control's text box, but the next two lines
                             // write to Instance. These are the same object only when this control
                             // is the singleton.
                             AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 1", Link1_TextBox.Text.ToString());
-                            Instance.Link1_TextBox.Text = WebLinkGesture.urlEnteredByUserstring;
+                            Instance.Link1_TextBox.Text = Link1_TextBox.Text;
                             Instance.Link1_PictureBox.Image = GestureThumbnail.Create(gesture.Points, GestureThumbanilSize, true);
 
                         }
                         else if (calledFrom == "Open Link 2")
                         {
                             AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 2", Link2_TextBox.Text.ToString());
-                            Instance.Link2_TextBox.Text = WebLinkGesture.urlEnteredByUserstring;
+                            Instance.Link2_TextBox.Text = Link2_TextBox.Text;
                             Instance.Link2_PictureBox.Image = GestureThumbnail.Create(gesture.Points, GestureThumbanilSize, true);
                         }
                         else if (calledFrom == "Open Link 3")
                         {
                             AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 3", Link3_TextBox.Text.ToString());
-                            Instance.Link3_TextBox.Text = WebLinkGesture.urlEnteredByUserstring;
+                            Instance.Link3_TextBox.Text = Link3_TextBox.Text;
                             Instance.Link3_PictureBox.Image = GestureThumbnail.Create(gesture.Points, GestureThumbanilSize, true);
                         }
                         else if (calledFrom == "Open Link 4")
                         {
                             AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 4", Link4_TextBox.Text.ToString());
-                            Instance.Link4_TextBox.Text = WebLinkGesture.urlEnteredByUserstring;
+                            Instance.Link4_TextBox.Text = Link4_TextBox.Text;
                             Instance.Link4_PictureBox.Image = GestureThumbnail.Create(gesture.Points, GestureThumbanilSize, true);
                         }
                         else if (calledFrom == "Open Link 5")
                         {
                             AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 5", Link5_TextBox.Text.ToString());
-                            Instance.Link5_TextBox.Text = WebLinkGesture.urlEnteredByUserstring;
+                            Instance.Link5_TextBox.Text = Link5_TextBox.Text;
                             Instance.Link5_PictureBox.Image = GestureThumbnail.Create(gesture.Points, GestureThumbanilSize, true);
                         }
                     }
@@ -378,16 +380,15 @@ namespace Gesturs.UI.FrontScreenUI
                         DialogResult change = MessageBox.Show("Do you want to modify the gesture for this action?", "", MessageBoxButtons.YesNo);
                         if (change == DialogResult.Yes)
                         {
-                            // The existing action is removed before the URL is validated. If the
-                            // URL then fails, row 1 is left with no stored action while its old
-                            // thumbnail is still shown.
-                            if (Applications.ApplicationManager.Instance.IsGlobalAction("Open Link 1"))
+                            // The URL is validated first and the existing action is removed only
+                            // when it passes, so a refused URL leaves row 1's action and thumbnail.
+                            result = Uri.TryCreate(Link1_TextBox.Text, UriKind.Absolute, out uriResult)
+                         && (uriResult.Scheme == Uri.UriSchemeHttp || uriResult.Scheme == Uri.UriSchemeHttps);
+                            if (result && Applications.ApplicationManager.Instance.IsGlobalAction("Open Link 1"))
                             {
                                 Applications.ApplicationManager.Instance.RemoveGlobalAction("Open Link 1");
                             }
 
-                            result = Uri.TryCreate(Link1_TextBox.Text, UriKind.Absolute, out uriResult)
-                         && (uriResult.Scheme == Uri.UriSchemeHttp || uriResult.Scheme == Uri.UriSchemeHttps);
                             if (result == false)
                             {
                                 MessageBox.Show("Please enter valid url: Format is http://www.google.com");
@@ -402,8 +403,8 @@ namespace Gesturs.UI.FrontScreenUI
                         }
                         else if (change == DialogResult.No)
                         {
-                            // Declining to modify re-stores the current gesture for row 1 and
-                            // refreshes the row from WebLinkGesture.urlEnteredByUserstring.
+                            // Declining to modify re-stores row 1's gesture with the row's
+                            // current text, which the row keeps.
                             this.AddActionsToGroup(listOFApplications, lstAllApplications.Actions.OrderBy(a => a.Name), "Open Link 1");
                         }
                     }
@@ -446,12 +447,12 @@ namespace Gesturs.UI.FrontScreenUI
                     DialogResult change = MessageBox.Show("Do you want to modify the gesture for this action?", "", MessageBoxButtons.YesNo);
                     if (change == DialogResult.Yes)
                     {
-                        if (Applications.ApplicationManager.Instance.IsGlobalAction("Open Link 2"))
+                        result = Uri.TryCreate(Link2_TextBox.Text, UriKind.Absolute, out uriResult)
+                     && (uriResult.Scheme == Uri.UriSchemeHttp || uriResult.Scheme == Uri.UriSchemeHttps);
+                        if (result && Applications.ApplicationManager.Instance.IsGlobalAction("Open Link 2"))
                         {
                             Applications.ApplicationManager.Instance.RemoveGlobalAction("Open Link 2");
                         }
-                        result = Uri.TryCreate(Link2_TextBox.Text, UriKind.Absolute, out uriResult)
-                     && (uriResult.Scheme == Uri.UriSchemeHttp || uriResult.Scheme == Uri.UriSchemeHttps);
                         if (result == false)
                         {
                             MessageBox.Show("Please enter valid url: Format is http://www.google.com");
@@ -509,12 +510,12 @@ namespace Gesturs.UI.FrontScreenUI
                     DialogResult change = MessageBox.Show("Do you want to modify the gesture for this action?", "", MessageBoxButtons.YesNo);
                     if (change == DialogResult.Yes)
                     {
-                        if (Applications.ApplicationManager.Instance.IsGlobalAction("Open Link 3"))
+                        result = Uri.TryCreate(Link3_TextBox.Text, UriKind.Absolute, out uriResult)
+                     && (uriResult.Scheme == Uri.UriSchemeHttp || uriResult.Scheme == Uri.UriSchemeHttps);
+                        if (result && Applications.ApplicationManager.Instance.IsGlobalAction("Open Link 3"))
                         {
                             Applications.ApplicationManager.Instance.RemoveGlobalAction("Open Link 3");
                         }
-                        result = Uri.TryCreate(Link3_TextBox.Text, UriKind.Absolute, out uriResult)
-                     && (uriResult.Scheme == Uri.UriSchemeHttp || uriResult.Scheme == Uri.UriSchemeHttps);
                         if (result == false)
                         {
                             MessageBox.Show("Please enter valid url: Format is http://www.google.com");
@@ -572,12 +573,12 @@ namespace Gesturs.UI.FrontScreenUI
                     DialogResult change = MessageBox.Show("Do you want to modify the gesture for this action?", "", MessageBoxButtons.YesNo);
                     if (change == DialogResult.Yes)
                     {
-                        if (Applications.ApplicationManager.Instance.IsGlobalAction("Open Link 4"))
+                        result = Uri.TryCreate(Link4_TextBox.Text, UriKind.Absolute, out uriResult)
+                     && (uriResult.Scheme == Uri.UriSchemeHttp || uriResult.Scheme == Uri.UriSchemeHttps);
+                        if (result && Applications.ApplicationManager.Instance.IsGlobalAction("Open Link 4"))
                         {
                             Applications.ApplicationManager.Instance.RemoveGlobalAction("Open Link 4");
                         }
-                        result = Uri.TryCreate(Link4_TextBox.Text, UriKind.Absolute, out uriResult)
-                     && (uriResult.Scheme == Uri.UriSchemeHttp || uriResult.Scheme == Uri.UriSchemeHttps);
                         if (result == false)
                         {
                             MessageBox.Show("Please enter valid url: Format is http://www.google.com");
@@ -635,12 +636,12 @@ namespace Gesturs.UI.FrontScreenUI
                     DialogResult change = MessageBox.Show("Do you want to modify the gesture for this action?", "", MessageBoxButtons.YesNo);
                     if (change == DialogResult.Yes)
                     {
-                        if (Applications.ApplicationManager.Instance.IsGlobalAction("Open Link 5"))
+                        result = Uri.TryCreate(Link5_TextBox.Text, UriKind.Absolute, out uriResult)
+                     && (uriResult.Scheme == Uri.UriSchemeHttp || uriResult.Scheme == Uri.UriSchemeHttps);
+                        if (result && Applications.ApplicationManager.Instance.IsGlobalAction("Open Link 5"))
                         {
                             Applications.ApplicationManager.Instance.RemoveGlobalAction("Open Link 5");
                         }
-                        result = Uri.TryCreate(Link5_TextBox.Text, UriKind.Absolute, out uriResult)
-                     && (uriResult.Scheme == Uri.UriSchemeHttp || uriResult.Scheme == Uri.UriSchemeHttps);
                         if (result == false)
                         {
                             MessageBox.Show("Please enter valid url: Format is http://www.google.com");

@@ -30,7 +30,10 @@ namespace Gesturs.UI.IconLib.BitmapEncoders
             get
             {
                 MemoryStream stream = new MemoryStream();
-                this.Icon.ToBitmap().Save(stream, ImageFormat.Png);
+                using (Bitmap bitmap = this.Icon.ToBitmap())
+                {
+                    bitmap.Save(stream, ImageFormat.Png);
+                }
                 return (int)(stream.Length);
             }
         }
@@ -41,8 +44,8 @@ namespace Gesturs.UI.IconLib.BitmapEncoders
         /// </summary>
         override public void Read(Stream stream, int resourceSize)
         {
-            byte[] pngBytes = new byte[resourceSize];
-            stream.Read(pngBytes, 0, pngBytes.Length);
+            // ReadBytes reads until it has resourceSize bytes or the stream ends.
+            byte[] pngBytes = new BinaryReader(stream).ReadBytes(resourceSize);
             MemoryStream memStream = new MemoryStream(pngBytes);
             //This Decodes the PNG bitmap
             Bitmap bitmap = new Bitmap(memStream);
@@ -58,7 +61,10 @@ namespace Gesturs.UI.IconLib.BitmapEncoders
         {
             //This Encodes the PNG bitmap
             MemoryStream memStream = new MemoryStream();
-            this.Icon.ToBitmap().Save(memStream, ImageFormat.Png);
+            using (Bitmap bitmap = this.Icon.ToBitmap())
+            {
+                bitmap.Save(memStream, ImageFormat.Png);
+            }
             // GetBuffer returns the backing array, which can be longer than the data, so only
             // Length bytes are written.
             byte[] pngBytes = memStream.GetBuffer();
