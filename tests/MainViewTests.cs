@@ -22,7 +22,7 @@ namespace Gesturs.Tests
         private static void Choose(string applicationName)
         {
             AvailableApplications.Instance.itemName = applicationName;
-            LimitedEditionSIgnifyView.Instance.poupulatePanel2();
+            LimitedEditionSIgnifyView.Instance.populatePanel2();
         }
 
         [Fact]

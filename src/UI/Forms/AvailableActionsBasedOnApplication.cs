@@ -94,7 +94,7 @@ namespace Gesturs.UI.Forms
                 AvailableApplications.Instance.itemName = "All Applications";
             }
 
-            IApplication[] userAppliaclications = ApplicationManager.Instance.GetAvailableUserApplications();
+            IApplication[] userApplications = ApplicationManager.Instance.GetAvailableUserApplications();
             IApplication globalApplication = ApplicationManager.Instance.GetGlobalApplication();
             #region Comparison of Browsers to CoolNovo Browser
             // The separate browser names are folded into one shared entry name, because user
@@ -129,7 +129,7 @@ namespace Gesturs.UI.Forms
             // Each branch that adds a group ends the scan with break, so at most one browser or
             // mail group is added. A browser match whose default path fits no known name adds
             // nothing and the scan goes on.
-            foreach (IApplication app in userAppliaclications)
+            foreach (IApplication app in userApplications)
             {
                 // This is a substring match, so any application whose name contains the selected
                 // name qualifies.

@@ -76,7 +76,7 @@ namespace Gesturs.UI.Forms
             if (listView1.SelectedItems.Count == 0)
                 return;
             itemName = listView1.SelectedItems[0].Text;
-            LimitedEditionSIgnifyView.Instance.poupulatePanel2();
+            LimitedEditionSIgnifyView.Instance.populatePanel2();
         }
 
         /// <summary>

@@ -60,7 +60,7 @@ namespace Gesturs.UI.Forms
             this.MinimizeBox = false;
             this.Name = "LimitedEditionSIgnifyView";
             this.Text = "Gesturs 1.0";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HandleFormCLose);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HandleFormClose);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -43,14 +43,14 @@ namespace Gesturs.UI.Forms
        /// The actions list is rebuilt before the shared control is added to panel3, so the panel
        /// shows the current selection.
        /// </summary>
-       public void poupulatePanel2()
+       public void populatePanel2()
         {
             standardGestures.Instance.Dock = DockStyle.Fill;
             panel2.Controls.Add(standardGestures.Instance);
             AvailableActionsBasedOnApplication.Instance.GetActionDefinedForTheApplication();
             panel3.Controls.Add(AvailableActionsBasedOnApplication.Instance);
         }
-       private void HandleFormCLose(object sender, FormClosingEventArgs e)
+       private void HandleFormClose(object sender, FormClosingEventArgs e)
         {
             // A close by the user is cancelled and the window is minimized instead, so the form
             // and the controls it holds stay alive. Exit, shutdown and logoff still close it.

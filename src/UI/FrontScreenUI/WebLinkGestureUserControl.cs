@@ -128,7 +128,7 @@ namespace Gesturs.UI.FrontScreenUI
         {
             // 48 x 48 thumbnails sit inside 55 x 47 picture boxes. CenterImage keeps them centred
             // rather than stretched.
-            Size GestureThumbanilSize = new Size(48, 48);
+            Size gestureThumbnailSize = new Size(48, 48);
 
             Size bitmapSize = new Size(48, 48);
             foreach (Applications.Action action in Actions)
@@ -193,32 +193,32 @@ namespace Gesturs.UI.FrontScreenUI
                             // is the singleton.
                             AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 1", Link1_TextBox.Text.ToString());
                             Instance.Link1_TextBox.Text = Link1_TextBox.Text;
-                            Instance.Link1_PictureBox.Image = GestureThumbnail.Create(gesture.Points, GestureThumbanilSize, true);
+                            Instance.Link1_PictureBox.Image = GestureThumbnail.Create(gesture.Points, gestureThumbnailSize, true);
 
                         }
                         else if (calledFrom == "Open Link 2")
                         {
                             AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 2", Link2_TextBox.Text.ToString());
                             Instance.Link2_TextBox.Text = Link2_TextBox.Text;
-                            Instance.Link2_PictureBox.Image = GestureThumbnail.Create(gesture.Points, GestureThumbanilSize, true);
+                            Instance.Link2_PictureBox.Image = GestureThumbnail.Create(gesture.Points, gestureThumbnailSize, true);
                         }
                         else if (calledFrom == "Open Link 3")
                         {
                             AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 3", Link3_TextBox.Text.ToString());
                             Instance.Link3_TextBox.Text = Link3_TextBox.Text;
-                            Instance.Link3_PictureBox.Image = GestureThumbnail.Create(gesture.Points, GestureThumbanilSize, true);
+                            Instance.Link3_PictureBox.Image = GestureThumbnail.Create(gesture.Points, gestureThumbnailSize, true);
                         }
                         else if (calledFrom == "Open Link 4")
                         {
                             AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 4", Link4_TextBox.Text.ToString());
                             Instance.Link4_TextBox.Text = Link4_TextBox.Text;
-                            Instance.Link4_PictureBox.Image = GestureThumbnail.Create(gesture.Points, GestureThumbanilSize, true);
+                            Instance.Link4_PictureBox.Image = GestureThumbnail.Create(gesture.Points, gestureThumbnailSize, true);
                         }
                         else if (calledFrom == "Open Link 5")
                         {
                             AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 5", Link5_TextBox.Text.ToString());
                             Instance.Link5_TextBox.Text = Link5_TextBox.Text;
-                            Instance.Link5_PictureBox.Image = GestureThumbnail.Create(gesture.Points, GestureThumbanilSize, true);
+                            Instance.Link5_PictureBox.Image = GestureThumbnail.Create(gesture.Points, gestureThumbnailSize, true);
                         }
                     }
                     else
@@ -233,7 +233,7 @@ namespace Gesturs.UI.FrontScreenUI
                             // leaves the row empty rather than stale.
                             Link1_TextBox.Text = "";
                             Link1_PictureBox.SizeMode = PictureBoxSizeMode.CenterImage;
-                            Link1_PictureBox.Image = GestureThumbnail.Create(gesture.Points, GestureThumbanilSize, true);
+                            Link1_PictureBox.Image = GestureThumbnail.Create(gesture.Points, gestureThumbnailSize, true);
                             Link1_TextBox.Text = _Settings.Command;
 
                         }
@@ -241,21 +241,21 @@ namespace Gesturs.UI.FrontScreenUI
                         {
                             Link3_TextBox.Text = "";
                             Link3_PictureBox.SizeMode = PictureBoxSizeMode.CenterImage;
-                            Link3_PictureBox.Image = GestureThumbnail.Create(gesture.Points, GestureThumbanilSize, true);
+                            Link3_PictureBox.Image = GestureThumbnail.Create(gesture.Points, gestureThumbnailSize, true);
                             Link3_TextBox.Text = _Settings.Command;
                         }
                         else if (action.Name == "Gmail")
                         {
                             Link2_TextBox.Text = "";
                             Link2_PictureBox.SizeMode = PictureBoxSizeMode.CenterImage;
-                            Link2_PictureBox.Image = GestureThumbnail.Create(gesture.Points, GestureThumbanilSize, true);
+                            Link2_PictureBox.Image = GestureThumbnail.Create(gesture.Points, gestureThumbnailSize, true);
                             Link2_TextBox.Text = _Settings.Command;
                         }
                         else if (action.Name == "Google")
                         {
                             Link4_TextBox.Text = "";
                             Link4_PictureBox.SizeMode = PictureBoxSizeMode.CenterImage;
-                            Link4_PictureBox.Image = GestureThumbnail.Create(gesture.Points, GestureThumbanilSize, true);
+                            Link4_PictureBox.Image = GestureThumbnail.Create(gesture.Points, gestureThumbnailSize, true);
                             Link4_TextBox.Text = _Settings.Command;
                         }
                         else if (action.Name == "Open Link 1")
@@ -263,31 +263,31 @@ namespace Gesturs.UI.FrontScreenUI
                             // Open Link rows do not pre-clear the text; they overwrite it
                             // directly.
                             Link1_PictureBox.SizeMode = PictureBoxSizeMode.CenterImage;
-                            Link1_PictureBox.Image = GestureThumbnail.Create(gesture.Points, GestureThumbanilSize, true);
+                            Link1_PictureBox.Image = GestureThumbnail.Create(gesture.Points, gestureThumbnailSize, true);
                             Link1_TextBox.Text = _Settings.Command;
                         }
                         else if (action.Name == "Open Link 2")
                         {
                             Link2_PictureBox.SizeMode = PictureBoxSizeMode.CenterImage;
-                            Link2_PictureBox.Image = GestureThumbnail.Create(gesture.Points, GestureThumbanilSize, true);
+                            Link2_PictureBox.Image = GestureThumbnail.Create(gesture.Points, gestureThumbnailSize, true);
                             Link2_TextBox.Text = _Settings.Command;
                         }
                         else if (action.Name == "Open Link 3")
                         {
                             Link3_PictureBox.SizeMode = PictureBoxSizeMode.CenterImage;
-                            Link3_PictureBox.Image = GestureThumbnail.Create(gesture.Points, GestureThumbanilSize, true);
+                            Link3_PictureBox.Image = GestureThumbnail.Create(gesture.Points, gestureThumbnailSize, true);
                             Link3_TextBox.Text = _Settings.Command;
                         }
                         else if (action.Name == "Open Link 4")
                         {
                             Link4_PictureBox.SizeMode = PictureBoxSizeMode.CenterImage;
-                            Link4_PictureBox.Image = GestureThumbnail.Create(gesture.Points, GestureThumbanilSize, true);
+                            Link4_PictureBox.Image = GestureThumbnail.Create(gesture.Points, gestureThumbnailSize, true);
                             Link4_TextBox.Text = _Settings.Command;
                         }
                         else if (action.Name == "Open Link 5")
                         {
                             Link5_PictureBox.SizeMode = PictureBoxSizeMode.CenterImage;
-                            Link5_PictureBox.Image = GestureThumbnail.Create(gesture.Points, GestureThumbanilSize, true);
+                            Link5_PictureBox.Image = GestureThumbnail.Create(gesture.Points, gestureThumbnailSize, true);
                             Link5_TextBox.Text = _Settings.Command;
                         }  
                     }                                                                      
