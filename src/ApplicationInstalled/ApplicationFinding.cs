@@ -28,8 +28,7 @@ namespace Gesturs.ApplicationInstalled
         Dictionary<string, Image> RunningApplicationsList = new Dictionary<string, Image>();
         Dictionary<string, Image> AllApplicationList = new Dictionary<string, Image>();
 
-        private SystemWindow[] __Windows;
-        public SystemWindow[] Windows { get { return this.__Windows; } set { this.__Windows = value; } }
+        public SystemWindow[] Windows { get; set; }
         public static ApplicationFinding Instance
         {
             get
@@ -53,11 +52,11 @@ namespace Gesturs.ApplicationInstalled
                     string curFile = file;
                     if (Path.GetExtension(curFile) != ".lnk")
                         continue;
-                    var dllPath = Path.GetDirectoryName(curFile);
-                    var filePath = Path.GetFileName(curFile);
+                    var shortcutFolder = Path.GetDirectoryName(curFile);
+                    var shortcutName = Path.GetFileName(curFile);
                     var shl = new Shell32.ShellClass();
-                    var dir = shl.NameSpace(dllPath);
-                    var itm = dir.ParseName(filePath);
+                    var dir = shl.NameSpace(shortcutFolder);
+                    var itm = dir.ParseName(shortcutName);
                     if (itm != null)
                     {
                         try
@@ -82,20 +81,20 @@ namespace Gesturs.ApplicationInstalled
                                 var ico32 = new System.Drawing.Icon(ico, new System.Drawing.Size(64, 64));
                                 var bmp = ico32.ToBitmap();
 
-                                if (AllApplicationList.ContainsKey(filePath))
+                                if (AllApplicationList.ContainsKey(shortcutName))
                                 {
                                     continue;
                                 }
 
                                 // Drops the last four characters, the ".lnk" extension, so
                                 // "Notepad.lnk" becomes the key "Notepad".
-                                filePath = filePath.Remove(filePath.Length - 4);
+                                shortcutName = shortcutName.Remove(shortcutName.Length - 4);
 
                                 // The stored value is the shortcut's own path, not the target
                                 // executable. Add throws on a key already present; the catch below
                                 // logs it and moves on.
-                                exeFileNamesAlongWithPath.Add(filePath, curFile);
-                                AllApplicationList.Add(filePath, bmp);
+                                exeFileNamesAlongWithPath.Add(shortcutName, curFile);
+                                AllApplicationList.Add(shortcutName, bmp);
                             }
                         }
                         catch (Exception ex)
@@ -118,11 +117,11 @@ namespace Gesturs.ApplicationInstalled
                 string curFile = file;
                 if (Path.GetExtension(curFile) != ".lnk")
                     continue;
-                var dllPath = Path.GetDirectoryName(curFile);
-                var filePath = Path.GetFileName(curFile);
+                var shortcutFolder = Path.GetDirectoryName(curFile);
+                var shortcutName = Path.GetFileName(curFile);
                 var shl = new Shell32.ShellClass();
-                var dir = shl.NameSpace(dllPath);
-                var itm = dir.ParseName(filePath);
+                var dir = shl.NameSpace(shortcutFolder);
+                var itm = dir.ParseName(shortcutName);
                 if (itm != null)
                 {
                     try
@@ -143,15 +142,15 @@ namespace Gesturs.ApplicationInstalled
                             var ico32 = new System.Drawing.Icon(ico, new System.Drawing.Size(64, 64));
                             var bmp = ico32.ToBitmap();
 
-                            if (AllApplicationList.ContainsKey(filePath))
+                            if (AllApplicationList.ContainsKey(shortcutName))
                             {
                                 continue;
                             }
 
-                            filePath = filePath.Remove(filePath.Length - 4);
+                            shortcutName = shortcutName.Remove(shortcutName.Length - 4);
 
-                            exeFileNamesAlongWithPath.Add(filePath, curFile);
-                            AllApplicationList.Add(filePath, bmp);
+                            exeFileNamesAlongWithPath.Add(shortcutName, curFile);
+                            AllApplicationList.Add(shortcutName, bmp);
                         }
                     }
                     catch (Exception ex)
@@ -208,27 +207,27 @@ namespace Gesturs.ApplicationInstalled
                     continue;
                 // The key's default value is used as the browser's display name and dictionary
                 // key; a key without one, or a name already listed, is skipped.
-                string Name = (string)BrowserKey.GetValue(null);
-                if (Name == null || browsersList.ContainsKey(Name))
+                string browserName = (string)BrowserKey.GetValue(null);
+                if (browserName == null || browsersList.ContainsKey(browserName))
                     continue;
-                Microsoft.Win32.RegistryKey browserKeyPath = BrowserKey.OpenSubKey(@"shell\open\command");
-                if (browserKeyPath == null)
+                Microsoft.Win32.RegistryKey commandKey = BrowserKey.OpenSubKey(@"shell\open\command");
+                if (commandKey == null)
                     continue;
-                string Path = (string)browserKeyPath.GetValue(null);
-                Microsoft.Win32.RegistryKey browserIconKeyPath = BrowserKey.OpenSubKey("DefaultIcon");
+                string browserPath = (string)commandKey.GetValue(null);
+                Microsoft.Win32.RegistryKey iconKey = BrowserKey.OpenSubKey("DefaultIcon");
                 // Browsers lacking a DefaultIcon subkey are skipped, even though the icon is taken
                 // from the executable.
-                if (browserIconKeyPath == null)
+                if (iconKey == null)
                     continue;
-                string Icon = (string)browserIconKeyPath.GetValue(null);
-                Path = Path.Replace('"', ' ').Trim();
+                string Icon = (string)iconKey.GetValue(null);
+                browserPath = browserPath.Replace('"', ' ').Trim();
                 // Cuts the command line just after the last "exe", so "\"C:\B\b.exe\" --x" becomes
                 // "C:\B\b.exe   --x" after the quote swap and then "C:\B\b.exe"; any case matches.
-                Path = Path.Substring(0, Path.LastIndexOf("exe", StringComparison.OrdinalIgnoreCase) + 3);
+                browserPath = browserPath.Substring(0, browserPath.LastIndexOf("exe", StringComparison.OrdinalIgnoreCase) + 3);
                 // Use the path to get the icon
-                var ico = System.Drawing.Icon.ExtractAssociatedIcon(Path);
+                var ico = System.Drawing.Icon.ExtractAssociatedIcon(browserPath);
                 var bmp = ico.ToBitmap();
-                browsersList.Add(Name, bmp);
+                browsersList.Add(browserName, bmp);
             }
             return browsersList;
         }
@@ -237,11 +236,11 @@ namespace Gesturs.ApplicationInstalled
         /// Reading MainModule throws for processes this process cannot inspect; any exception
         /// counts as inaccessible.
         /// </summary>
-        private bool IsProcessAccessible(Process Process)
+        private bool IsProcessAccessible(Process process)
         {
             try
             {
-                ProcessModule test = Process.MainModule;
+                ProcessModule test = process.MainModule;
                 return true;
             }
             catch

@@ -195,16 +195,16 @@ namespace Gesturs.UI.Forms
         #endregion
         #region AddActionsToGroup
         /// <summary>
-        /// A valueOfi of 1 filters actions by the name list chosen from the group header; a header
-        /// matching no list adds nothing. Any other value lists every action. Thumbnails are drawn
-        /// at 45x45, then centred on a 62x52 canvas.
+        /// A filterByHeader of 1 filters actions by the name list chosen from the group header; a
+        /// header matching no list adds nothing. Any other value lists every action. Thumbnails are
+        /// drawn at 45x45, then centred on a 62x52 canvas.
         /// </summary>
-        private void AddActionsToGroup(ListViewGroup Group, IEnumerable<IAction> Actions,int valueOfi)
+        private void AddActionsToGroup(ListViewGroup Group, IEnumerable<IAction> Actions,int filterByHeader)
         {
-            Size size = new Size(45, 45);
-            Size size1 = new Size(62, 52);
+            Size thumbnailSize = new Size(45, 45);
+            Size canvasSize = new Size(62, 52);
             #region Here Actions is appended with the browser rendering '
-            if (valueOfi == 1)
+            if (filterByHeader == 1)
             {
                 if (Group.Header.Contains("Google Chrome") || Group.Header.Contains("Mozilla Firefox") ||
                 Group.Header.Contains("Internet Explorer") || Group.Header.Contains("Opera") ||
@@ -235,7 +235,7 @@ namespace Gesturs.UI.Forms
                             if (sample == null)
                                 continue;
 
-                            imgGestureThumbnails.Images.Add(ImageHelper.AlignImage(GestureThumbnail.Create(((IPointPattern)sample).Points, size, true), size1, ContentAlignment.MiddleCenter));
+                            imgGestureThumbnails.Images.Add(ImageHelper.AlignImage(GestureThumbnail.Create(((IPointPattern)sample).Points, thumbnailSize, true), canvasSize, ContentAlignment.MiddleCenter));
 
                             var item = new ListViewItem(Group);
                             // Falls back to the plugin name when the action name is null or empty.
@@ -279,7 +279,7 @@ namespace Gesturs.UI.Forms
                             if (sample == null)
                                 continue;
 
-                            imgGestureThumbnails.Images.Add(ImageHelper.AlignImage(GestureThumbnail.Create(((IPointPattern)sample).Points, size, true), size1, ContentAlignment.MiddleCenter));
+                            imgGestureThumbnails.Images.Add(ImageHelper.AlignImage(GestureThumbnail.Create(((IPointPattern)sample).Points, thumbnailSize, true), canvasSize, ContentAlignment.MiddleCenter));
 
                             var item = new ListViewItem(Group);
                             item.Text = (!string.IsNullOrEmpty(act.Name) ? act.Name : plugininfo.Plugin.Name);
@@ -317,7 +317,7 @@ namespace Gesturs.UI.Forms
                             if (sample == null)
                                 continue;
 
-                            imgGestureThumbnails.Images.Add(ImageHelper.AlignImage(GestureThumbnail.Create(((IPointPattern)sample).Points, size, true), size1, ContentAlignment.MiddleCenter));
+                            imgGestureThumbnails.Images.Add(ImageHelper.AlignImage(GestureThumbnail.Create(((IPointPattern)sample).Points, thumbnailSize, true), canvasSize, ContentAlignment.MiddleCenter));
 
                             var item = new ListViewItem(Group);
                             item.Text = (!string.IsNullOrEmpty(act.Name) ? act.Name : plugininfo.Plugin.Name);
@@ -352,7 +352,7 @@ namespace Gesturs.UI.Forms
                     if (sample == null)
                         continue;
 
-                    imgGestureThumbnails.Images.Add(ImageHelper.AlignImage(GestureThumbnail.Create(((IPointPattern)sample).Points, size, true), size1, ContentAlignment.MiddleCenter));
+                    imgGestureThumbnails.Images.Add(ImageHelper.AlignImage(GestureThumbnail.Create(((IPointPattern)sample).Points, thumbnailSize, true), canvasSize, ContentAlignment.MiddleCenter));
 
                     var item = new ListViewItem(Group);
                     // Only this unfiltered path sets Name to the gesture name, so only these items

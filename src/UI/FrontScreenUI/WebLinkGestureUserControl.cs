@@ -65,14 +65,14 @@ namespace Gesturs.UI.FrontScreenUI
         /// </summary>
         private static readonly WebLinkGestureUserControl _Instance = new WebLinkGestureUserControl();
 
-        string[] listOFApplications = new string[] { "Youtube", "Gmail", "Facebook", "Google", "Open Link 1", "Open Link 2", "Open Link 3", 
+        string[] linkActionNames = new string[] { "Youtube", "Gmail", "Facebook", "Google", "Open Link 1", "Open Link 2", "Open Link 3", 
             "Open Link 4","Open Link 5"};
 
         /// <summary>
         /// Field initializers run before the constructor body, so this is already set when the
         /// constructor calls AddActionsToGroup.
         /// </summary>
-        IApplication lstAllApplications = ApplicationManager.Instance.GetGlobalApplication(); 
+        IApplication globalApplication = ApplicationManager.Instance.GetGlobalApplication(); 
         [DllImport("Gdi32.dll")]
         private static extern IntPtr CreateRoundRectRgn
 (
@@ -115,16 +115,16 @@ namespace Gesturs.UI.FrontScreenUI
             // released here to avoid leaking one GDI object per instance.
             DeleteObject(ptrRoundMainRec);
            
-            this.AddActionsToGroup(listOFApplications, lstAllApplications.Actions.OrderBy(a => a.Name), "Constructor");
+            this.AddActionsToGroup(linkActionNames, globalApplication.Actions.OrderBy(a => a.Name), "Constructor");
 
         }
         /// <summary>
-        /// Fills the five link rows from the global actions whose names match listOFGestures. With
+        /// Fills the five link rows from the global actions whose names match actionNames. With
         /// calledFrom "Constructor" (or any other value) every matching action paints its row. With
         /// "Open Link 1" to "Open Link 5" only the action of that name updates its row on Instance,
         /// and its gesture is stored again against that row's current text.
         /// </summary>
-        private void AddActionsToGroup(string[] listOFGestures, IEnumerable<IAction> Actions, string calledFrom)
+        private void AddActionsToGroup(string[] actionNames, IEnumerable<IAction> Actions, string calledFrom)
         {
             // 48 x 48 thumbnails sit inside 55 x 47 picture boxes. CenterImage keeps them centred
             // rather than stretched.
@@ -137,7 +137,7 @@ namespace Gesturs.UI.FrontScreenUI
                 // any entry, so "Open Link 1" also admits any name that merely contains that text.
                 // The later branches then compare with ==, so such a name passes this filter but
                 // paints no row.
-                if (listOFGestures.Any(action.Name.Contains))
+                if (actionNames.Any(action.Name.Contains))
                 {
 
                     // Actions whose plugin cannot be found are skipped, and their row keeps
@@ -405,7 +405,7 @@ namespace Gesturs.UI.FrontScreenUI
                         {
                             // Declining to modify re-stores row 1's gesture with the row's
                             // current text, which the row keeps.
-                            this.AddActionsToGroup(listOFApplications, lstAllApplications.Actions.OrderBy(a => a.Name), "Open Link 1");
+                            this.AddActionsToGroup(linkActionNames, globalApplication.Actions.OrderBy(a => a.Name), "Open Link 1");
                         }
                     }
                 }                 
@@ -467,7 +467,7 @@ namespace Gesturs.UI.FrontScreenUI
                     }
                     else if (change == DialogResult.No)
                     {
-                        this.AddActionsToGroup(listOFApplications, lstAllApplications.Actions.OrderBy(a => a.Name), "Open Link 2");
+                        this.AddActionsToGroup(linkActionNames, globalApplication.Actions.OrderBy(a => a.Name), "Open Link 2");
 
                     }
                 }
@@ -530,7 +530,7 @@ namespace Gesturs.UI.FrontScreenUI
                     }
                     else if (change == DialogResult.No)
                     {
-                        this.AddActionsToGroup(listOFApplications, lstAllApplications.Actions.OrderBy(a => a.Name), "Open Link 3");
+                        this.AddActionsToGroup(linkActionNames, globalApplication.Actions.OrderBy(a => a.Name), "Open Link 3");
 
                     }
                 }
@@ -593,7 +593,7 @@ namespace Gesturs.UI.FrontScreenUI
                     }
                     else if (change == DialogResult.No)
                     {
-                        this.AddActionsToGroup(listOFApplications, lstAllApplications.Actions.OrderBy(a => a.Name), "Open Link 4");
+                        this.AddActionsToGroup(linkActionNames, globalApplication.Actions.OrderBy(a => a.Name), "Open Link 4");
 
                     }
                 }
@@ -656,7 +656,7 @@ namespace Gesturs.UI.FrontScreenUI
                     }
                     else if (change == DialogResult.No)
                     {
-                        this.AddActionsToGroup(listOFApplications, lstAllApplications.Actions.OrderBy(a => a.Name), "Open Link 5");
+                        this.AddActionsToGroup(linkActionNames, globalApplication.Actions.OrderBy(a => a.Name), "Open Link 5");
 
                     }
                 }

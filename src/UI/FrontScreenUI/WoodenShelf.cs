@@ -17,7 +17,7 @@ namespace Gesturs.UI.FrontScreenUI
     public partial class WoodenShelf : Form
     {
         List<ImageWithLabelUserControl> userControl = new List<ImageWithLabelUserControl>();
-        TableLayoutPanel tbl1 = new TableLayoutPanel();
+        TableLayoutPanel shelfTable = new TableLayoutPanel();
        
         public WoodenShelf()
         {
@@ -33,12 +33,12 @@ namespace Gesturs.UI.FrontScreenUI
             IApplication GlobalApplication = ApplicationManager.Instance.GetGlobalApplication();
 
             // The grid starts at 3 by 3, and a TableLayoutPanel adds rows as more tiles are added.
-            tbl1.RowCount = 3; tbl1.ColumnCount = 3;
-            tbl1.Size = new Size(791, 492);
+            shelfTable.RowCount = 3; shelfTable.ColumnCount = 3;
+            shelfTable.Size = new Size(791, 492);
             // Only the global application's actions are shown, sorted by name; the user
             // application list fetched above is not used.
             AddActionsToGroup(GlobalApplication.Actions.OrderBy(a => a.Name));
-            this.Controls.Add(tbl1); 
+            this.Controls.Add(shelfTable); 
         }
         private void AddActionsToGroup(IEnumerable<IAction> Actions)
         { 
@@ -61,12 +61,12 @@ namespace Gesturs.UI.FrontScreenUI
                 if (gesture == null)
                     continue;
                  
-                ImageWithLabelUserControl iwlUSer = new ImageWithLabelUserControl();
+                ImageWithLabelUserControl tile = new ImageWithLabelUserControl();
                 // The 60x60 drawing is centred on a 77x77 canvas, leaving a margin of about 8
                 // pixels on each side.
-                iwlUSer.label2.Image = ImageHelper.AlignImage(GestureThumbnail.Create(gesture.Points, thumbnailSize, true), size, ContentAlignment.MiddleCenter);
-                iwlUSer.label1.Text = action.GestureName;
-                tbl1.Controls.Add(iwlUSer); 
+                tile.label2.Image = ImageHelper.AlignImage(GestureThumbnail.Create(gesture.Points, thumbnailSize, true), size, ContentAlignment.MiddleCenter);
+                tile.label1.Text = action.GestureName;
+                shelfTable.Controls.Add(tile); 
             }
         }
     }
