@@ -8,7 +8,6 @@ using System.Diagnostics;
 using Microsoft.Win32;
 using ManagedWinapi.Windows;
 using System.Linq;
-using System.Windows;
 
 
 
@@ -42,18 +41,14 @@ namespace Gesturs.ApplicationInstalled
         /// </summary>
         public void getExeFilesFromDirectory(string path)
         {
-
-            string binFilePath = "";
             foreach (var folder in Directory.GetDirectories(path))
             {
                 foreach (var file in Directory.GetFiles(folder))
                 {
-                    string dirname = new System.IO.DirectoryInfo(folder).Name;
-                    string curFile = file;
-                    if (Path.GetExtension(curFile) != ".lnk")
+                    if (Path.GetExtension(file) != ".lnk")
                         continue;
-                    var shortcutFolder = Path.GetDirectoryName(curFile);
-                    var shortcutName = Path.GetFileName(curFile);
+                    var shortcutFolder = Path.GetDirectoryName(file);
+                    var shortcutName = Path.GetFileName(file);
                     var shl = new Shell32.ShellClass();
                     var dir = shl.NameSpace(shortcutFolder);
                     var itm = dir.ParseName(shortcutName);
@@ -72,9 +67,6 @@ namespace Gesturs.ApplicationInstalled
                                 continue;
                             else
                             {
-                                string directory = Path.GetDirectoryName(lnk.Path);
-                                string fileName = Path.GetFileName(lnk.Path);
-                                var pathBinFile = Path.Combine(directory, fileName);
                                 var ico = System.Drawing.Icon.ExtractAssociatedIcon(lnk.Path);
                                 // Builds a 64x64 icon from the associated icon before converting
                                 // it to a bitmap.
@@ -93,7 +85,7 @@ namespace Gesturs.ApplicationInstalled
                                 // The stored value is the shortcut's own path, not the target
                                 // executable. Add throws on a key already present; the catch below
                                 // logs it and moves on.
-                                exeFileNamesAlongWithPath.Add(shortcutName, curFile);
+                                exeFileNamesAlongWithPath.Add(shortcutName, file);
                                 AllApplicationList.Add(shortcutName, bmp);
                             }
                         }
@@ -113,12 +105,10 @@ namespace Gesturs.ApplicationInstalled
         {
             foreach (var file in Directory.GetFiles(dirFile))
             {
-                string dirname = new System.IO.DirectoryInfo(dirFile).Name;
-                string curFile = file;
-                if (Path.GetExtension(curFile) != ".lnk")
+                if (Path.GetExtension(file) != ".lnk")
                     continue;
-                var shortcutFolder = Path.GetDirectoryName(curFile);
-                var shortcutName = Path.GetFileName(curFile);
+                var shortcutFolder = Path.GetDirectoryName(file);
+                var shortcutName = Path.GetFileName(file);
                 var shl = new Shell32.ShellClass();
                 var dir = shl.NameSpace(shortcutFolder);
                 var itm = dir.ParseName(shortcutName);
@@ -135,9 +125,6 @@ namespace Gesturs.ApplicationInstalled
                             continue;
                         else
                         {
-                            string directory = Path.GetDirectoryName(lnk.Path);
-                            string fileName = Path.GetFileName(lnk.Path);
-                            var pathBinFile = Path.Combine(directory, fileName);
                             var ico = System.Drawing.Icon.ExtractAssociatedIcon(lnk.Path);
                             var ico32 = new System.Drawing.Icon(ico, new System.Drawing.Size(64, 64));
                             var bmp = ico32.ToBitmap();
@@ -149,7 +136,7 @@ namespace Gesturs.ApplicationInstalled
 
                             shortcutName = shortcutName.Remove(shortcutName.Length - 4);
 
-                            exeFileNamesAlongWithPath.Add(shortcutName, curFile);
+                            exeFileNamesAlongWithPath.Add(shortcutName, file);
                             AllApplicationList.Add(shortcutName, bmp);
                         }
                     }
@@ -199,7 +186,6 @@ namespace Gesturs.ApplicationInstalled
             if (regKey == null)
                 regKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Clients\StartMenuInternet");
             String[] strBrowserNames = regKey.GetSubKeyNames();
-            long LCount = 0;
             for (int I = 0; I < strBrowserNames.Length; I++)
             {
                 Microsoft.Win32.RegistryKey BrowserKey = regKey.OpenSubKey(strBrowserNames[I]);
@@ -219,7 +205,6 @@ namespace Gesturs.ApplicationInstalled
                 // from the executable.
                 if (iconKey == null)
                     continue;
-                string Icon = (string)iconKey.GetValue(null);
                 browserPath = browserPath.Replace('"', ' ').Trim();
                 // Cuts the command line just after the last "exe", so "\"C:\B\b.exe\" --x" becomes
                 // "C:\B\b.exe   --x" after the quote swap and then "C:\B\b.exe"; any case matches.
@@ -265,22 +250,18 @@ namespace Gesturs.ApplicationInstalled
                     return false;
             }).ToArray();
 
-            int count = 0;
             // Any exception stops the loop and is shown in a message box; entries added before it
             // are still returned.
             try {
                 foreach (SystemWindow win in Windows)
                 {
-                    string name = win.Title.Trim();
-                    
                     Bitmap icon = win.Icon.ToBitmap();
                     
                     // Windows sharing a title collapse into one entry; the first window enumerated
                     // wins.
                     if (runningApplicationsList.ContainsKey(win.Title))
                         continue;
-                    runningApplicationsList.Add(win.Title, win.Icon.ToBitmap());
-                    count = count + 1;
+                    runningApplicationsList.Add(win.Title, icon);
                 }
             }
             catch (Exception ex)

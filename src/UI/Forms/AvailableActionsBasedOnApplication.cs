@@ -4,7 +4,6 @@ using Gesturs.Common.Drawing;
 using Gesturs.Common.Gestures;
 using Gesturs.Common.Plugins;
 using Gesturs.Gestures;
-using Gesturs.PointPatterns;
 using Gesturs.Plugins;
 using System;
 using System.Collections.Generic;
@@ -235,7 +234,7 @@ namespace Gesturs.UI.Forms
                             if (sample == null)
                                 continue;
 
-                            imgGestureThumbnails.Images.Add(ImageHelper.AlignImage(GestureThumbnail.Create(((IPointPattern)sample).Points, thumbnailSize, true), canvasSize, ContentAlignment.MiddleCenter));
+                            imgGestureThumbnails.Images.Add(ImageHelper.AlignImage(GestureThumbnail.Create(sample.Points, thumbnailSize, true), canvasSize, ContentAlignment.MiddleCenter));
 
                             var item = new ListViewItem(Group);
                             // Falls back to the plugin name when the action name is null or empty.
@@ -279,7 +278,7 @@ namespace Gesturs.UI.Forms
                             if (sample == null)
                                 continue;
 
-                            imgGestureThumbnails.Images.Add(ImageHelper.AlignImage(GestureThumbnail.Create(((IPointPattern)sample).Points, thumbnailSize, true), canvasSize, ContentAlignment.MiddleCenter));
+                            imgGestureThumbnails.Images.Add(ImageHelper.AlignImage(GestureThumbnail.Create(sample.Points, thumbnailSize, true), canvasSize, ContentAlignment.MiddleCenter));
 
                             var item = new ListViewItem(Group);
                             item.Text = (!string.IsNullOrEmpty(act.Name) ? act.Name : plugininfo.Plugin.Name);
@@ -317,7 +316,7 @@ namespace Gesturs.UI.Forms
                             if (sample == null)
                                 continue;
 
-                            imgGestureThumbnails.Images.Add(ImageHelper.AlignImage(GestureThumbnail.Create(((IPointPattern)sample).Points, thumbnailSize, true), canvasSize, ContentAlignment.MiddleCenter));
+                            imgGestureThumbnails.Images.Add(ImageHelper.AlignImage(GestureThumbnail.Create(sample.Points, thumbnailSize, true), canvasSize, ContentAlignment.MiddleCenter));
 
                             var item = new ListViewItem(Group);
                             item.Text = (!string.IsNullOrEmpty(act.Name) ? act.Name : plugininfo.Plugin.Name);
@@ -352,7 +351,7 @@ namespace Gesturs.UI.Forms
                     if (sample == null)
                         continue;
 
-                    imgGestureThumbnails.Images.Add(ImageHelper.AlignImage(GestureThumbnail.Create(((IPointPattern)sample).Points, thumbnailSize, true), canvasSize, ContentAlignment.MiddleCenter));
+                    imgGestureThumbnails.Images.Add(ImageHelper.AlignImage(GestureThumbnail.Create(sample.Points, thumbnailSize, true), canvasSize, ContentAlignment.MiddleCenter));
 
                     var item = new ListViewItem(Group);
                     // Only this unfiltered path sets Name to the gesture name, so only these items

@@ -129,8 +129,6 @@ namespace Gesturs.UI.FrontScreenUI
             // 48 x 48 thumbnails sit inside 55 x 47 picture boxes. CenterImage keeps them centred
             // rather than stretched.
             Size gestureThumbnailSize = new Size(48, 48);
-
-            Size bitmapSize = new Size(48, 48);
             foreach (Applications.Action action in Actions)
             {
                 // This is a substring test, not equality. An action passes if its name contains
@@ -191,32 +189,32 @@ namespace Gesturs.UI.FrontScreenUI
                             // This call reads from this control's text box, but the next two lines
                             // write to Instance. These are the same object only when this control
                             // is the singleton.
-                            AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 1", Link1_TextBox.Text.ToString());
+                            AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 1", Link1_TextBox.Text);
                             Instance.Link1_TextBox.Text = Link1_TextBox.Text;
                             Instance.Link1_PictureBox.Image = GestureThumbnail.Create(gesture.Points, gestureThumbnailSize, true);
 
                         }
                         else if (calledFrom == "Open Link 2")
                         {
-                            AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 2", Link2_TextBox.Text.ToString());
+                            AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 2", Link2_TextBox.Text);
                             Instance.Link2_TextBox.Text = Link2_TextBox.Text;
                             Instance.Link2_PictureBox.Image = GestureThumbnail.Create(gesture.Points, gestureThumbnailSize, true);
                         }
                         else if (calledFrom == "Open Link 3")
                         {
-                            AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 3", Link3_TextBox.Text.ToString());
+                            AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 3", Link3_TextBox.Text);
                             Instance.Link3_TextBox.Text = Link3_TextBox.Text;
                             Instance.Link3_PictureBox.Image = GestureThumbnail.Create(gesture.Points, gestureThumbnailSize, true);
                         }
                         else if (calledFrom == "Open Link 4")
                         {
-                            AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 4", Link4_TextBox.Text.ToString());
+                            AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 4", Link4_TextBox.Text);
                             Instance.Link4_TextBox.Text = Link4_TextBox.Text;
                             Instance.Link4_PictureBox.Image = GestureThumbnail.Create(gesture.Points, gestureThumbnailSize, true);
                         }
                         else if (calledFrom == "Open Link 5")
                         {
-                            AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 5", Link5_TextBox.Text.ToString());
+                            AvailableApplications.Instance.storeGestureNameAlongWithAction(gesture.Name, "Link 5", Link5_TextBox.Text);
                             Instance.Link5_TextBox.Text = Link5_TextBox.Text;
                             Instance.Link5_PictureBox.Image = GestureThumbnail.Create(gesture.Points, gestureThumbnailSize, true);
                         }

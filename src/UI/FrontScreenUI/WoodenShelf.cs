@@ -28,15 +28,12 @@ namespace Gesturs.UI.FrontScreenUI
         } 
         public void GetActionDefinedForTheApplication()
         {
-            IApplication[] Applications = ApplicationManager.Instance.GetAvailableUserApplications();
-
             IApplication GlobalApplication = ApplicationManager.Instance.GetGlobalApplication();
 
             // The grid starts at 3 by 3, and a TableLayoutPanel adds rows as more tiles are added.
             shelfTable.RowCount = 3; shelfTable.ColumnCount = 3;
             shelfTable.Size = new Size(791, 492);
-            // Only the global application's actions are shown, sorted by name; the user
-            // application list fetched above is not used.
+            // Only the global application's actions are shown, sorted by name.
             AddActionsToGroup(GlobalApplication.Actions.OrderBy(a => a.Name));
             this.Controls.Add(shelfTable); 
         }
