@@ -40,7 +40,6 @@ namespace Gesturs.UI.FrontScreenUI
         private void AddActionsToGroup(IEnumerable<IAction> Actions)
         { 
             Size thumbnailSize = new Size(60, 60);
-            Size size = new Size(77, 77);
             // Each item is cast to the concrete Action type, so an IAction of any other type
             // throws here.
             foreach (Gesturs.Applications.Action action in Actions)
@@ -59,9 +58,9 @@ namespace Gesturs.UI.FrontScreenUI
                     continue;
                  
                 ImageWithLabelUserControl tile = new ImageWithLabelUserControl();
-                // The 60x60 drawing is centred on a 77x77 canvas, leaving a margin of about 8
+                // The 60x60 drawing is centred on the 77x77 image label, with a margin of about 8
                 // pixels on each side.
-                tile.label2.Image = ImageHelper.AlignImage(GestureThumbnail.Create(gesture.Points, thumbnailSize, true), size, ContentAlignment.MiddleCenter);
+                tile.label2.Image = ImageHelper.AlignImage(GestureThumbnail.Create(gesture.Points, thumbnailSize, true), tile.label2.Size, ContentAlignment.MiddleCenter);
                 tile.label1.Text = action.GestureName;
                 shelfTable.Controls.Add(tile); 
             }

@@ -1,6 +1,5 @@
 using Gesturs.Common.Drawing;
 using Gesturs.Gestures;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace Gesturs.UI.Forms.Lists
@@ -26,7 +25,7 @@ namespace Gesturs.UI.Forms.Lists
             InitializeComponent();
             foreach (string gestureName in GestureManager.Instance.GetGestureNames())
             {
-                imgGestureThumbnails.Images.Add(GestureThumbnail.Create(GestureManager.Instance.GetNewestGestureSample(gestureName).Points, new Size(48, 48), true));
+                imgGestureThumbnails.Images.Add(GestureThumbnail.Create(GestureManager.Instance.GetNewestGestureSample(gestureName).Points, imgGestureThumbnails.ImageSize, true));
                 listView1.Items.Add(gestureName, imgGestureThumbnails.Images.Count - 1);
             }
         }
