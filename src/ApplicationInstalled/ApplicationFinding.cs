@@ -23,8 +23,6 @@ namespace Gesturs.ApplicationInstalled
         private static readonly ApplicationFinding _Instance = new ApplicationFinding();
 
         public Dictionary<string, string> exeFileNamesAlongWithPath = new Dictionary<string, string>();
-        Dictionary<string, Image> BrowsersList = new Dictionary<string, Image>();
-        Dictionary<string, Image> RunningApplicationsList = new Dictionary<string, Image>();
         Dictionary<string, Image> AllApplicationList = new Dictionary<string, Image>();
 
         public SystemWindow[] Windows { get; set; }

@@ -26,9 +26,7 @@ namespace Gesturs.UI.FrontScreenUI
 
     public class WebLinkGestureUserControl : UserControl
     {
-        private int FixedHeight;
         private int ScrollIntervalValue = 2;
-        private int HeaderHeightValue = 23;
 
         RunCommandSettings _Settings = null;
         private Button Link5Button;
@@ -103,9 +101,6 @@ namespace Gesturs.UI.FrontScreenUI
         public WebLinkGestureUserControl()
         {
             this.InitializeComponent();
-            // Taken after InitializeComponent, so this holds the designer height (313), not a
-            // runtime layout height.
-            FixedHeight = this.Height;
             // The region is built from Width and Height as they stand right after
             // InitializeComponent (696 x 313), so corners are rounded only for that size. A later
             // resize leaves the region at the old shape and clips or exposes the edges.

@@ -16,7 +16,6 @@ namespace Gesturs.UI.FrontScreenUI
 {
     public partial class WoodenShelf : Form
     {
-        List<ImageWithLabelUserControl> userControl = new List<ImageWithLabelUserControl>();
         TableLayoutPanel shelfTable = new TableLayoutPanel();
        
         public WoodenShelf()
